@@ -41,6 +41,21 @@ internal class HPL_CLRImageInformation
     valType = (System.ValueType) rect;
     srcRect = valType;
   }
+
+  /// <summary>
+  /// A new object with the same frames, imageIndex and srcRect.
+  /// </summary>
+  public HPL_CLRImageInformation Clone ()
+  {
+    HPL_CLRImageInformation imgInfo = null;
+
+    imgInfo = new HPL_CLRImageInformation ();
+    imgInfo.frames = frames;
+    imgInfo.imageIndex = imageIndex;
+    imgInfo.srcRect = srcRect;
+
+    return imgInfo;
+  }
 }
 //---------------------------------------------------------------------------------------
 internal class HPL_CLRSequence

@@ -1,0 +1,31 @@
+using System;
+
+/// <summary>
+/// The settings file's path and key names, and the program's start.
+/// </summary>
+internal class Module1
+{
+  /// <summary>
+  /// Relative, so it resolves against the process working directory.
+  /// </summary>
+  public static readonly char[] SETTING_FILE_PATH = "setting.txt".ToCharArray ();
+  public static readonly char[] ENEMY_SETTING_FILE_PATH = "ENEMY_SETTING_FILE_PATH".ToCharArray ();
+  public static readonly char[] GAME_DIRECTORY_PATH = "GAME_DIRECTORY_PATH".ToCharArray ();
+  public static readonly char[] MAP_FILE_LIST_FILE_PATH = "MAP_FILE_LIST_FILE_PATH".ToCharArray ();
+  public static readonly char[] IMAGE_LIST_FILE_PATH = "IMAGE_LIST_FILE_PATH".ToCharArray ();
+  public static readonly char[] IMAGE_LABEL_LIST_FILE_PATH = "IMAGE_LABEL_LIST_FILE_PATH".ToCharArray ();
+
+  /// <summary>
+  /// Loads the data into StaticData.staticData and shows the chip palette; closing the palette
+  /// hides it, which ends ShowDialog and so the program.
+  /// </summary>
+  [STAThread]
+  public static void Main ()
+  {
+    TREditor.ChipPalette palette = null;
+
+    StaticData.staticData = new StaticData ();
+    palette = new TREditor.ChipPalette ();
+    palette.ShowDialog ();
+  }
+}
