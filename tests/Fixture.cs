@@ -30,10 +30,6 @@ public abstract class Fixture : IDisposable
 
   protected static void write (string path, params string[] lines)
   {
-    if (Path.GetDirectoryName (path) != "")
-    {
-      Directory.CreateDirectory (Path.GetDirectoryName (path));
-    }
     File.WriteAllLines (path, lines);
   }
 

@@ -14,7 +14,8 @@ namespace TREditor
     /// <summary>
     /// Fills chipList once with the first frame of each sprite's first sequence, in
     /// spriteMasterList order, then draws the chips on the Tiles tab in rows and frames the chip at
-    /// selectedIndex once the tab has a window. A sprite that could not be read keeps its place as null and is not drawn.
+    /// selectedIndex once the tab has a window. A sprite that could not be read keeps its place as
+    /// null and is not drawn.
     /// </summary>
     private void update ()
     {
