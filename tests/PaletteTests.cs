@@ -1,4 +1,5 @@
 using System.Collections;
+using System.ComponentModel;
 using System.Windows.Forms;
 using Xunit;
 
@@ -27,6 +28,7 @@ public class PaletteTests : Fixture
   {
     Palette palette = null;
     Timer timer = new Timer ();
+    CancelEventArgs exit = null;
     writeSprites ("a.spr", "a.spr", "a.spr");
     StaticData.staticData = new StaticData ();
 
@@ -45,7 +47,12 @@ public class PaletteTests : Fixture
     Assert.False (palette.Visible);
     palette.Show ();
     Assert.True (palette.Visible);
-    palette.Dispose ();
+
+    // Application exit is not turned into a hide.
+    exit = new CancelEventArgs ();
+    Application.Exit (exit);
+    Assert.False (exit.Cancel);
+    Assert.True (palette.IsDisposed);
   }
 
   [Fact]

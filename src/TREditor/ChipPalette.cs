@@ -167,13 +167,16 @@ using System.Drawing.Printing;
       #endregion
       
       /// <summary>
-      /// Closing only hides the palette, so the same instance, with its selection, can be shown
-      /// again. This also cancels closes that come from application shutdown.
+      /// A close by the user only hides the palette, so the same instance, with its selection, can
+      /// be shown again. Closes from the owner, application exit or shutdown go through.
       /// </summary>
       private void ChipPalette_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
       {
-        e.Cancel = true;
-        this.Hide ();
+        if (e.CloseReason == System.Windows.Forms.CloseReason.UserClosing)
+        {
+          e.Cancel = true;
+          this.Hide ();
+        }
       }
 
       private void ChipPalette_Load(object sender, System.EventArgs e)
