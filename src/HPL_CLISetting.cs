@@ -19,7 +19,7 @@ internal class HPL_CLISetting
   /// Reads the settings file as key=value lines; any file-not-found error on open writes the
   /// defaults out and returns, so the fields keep their defaults.
   /// </summary>
-  public unsafe void load ()
+  public void load ()
   {
     HPL_CLILib encoder = null;
     ArrayList lines = null;
@@ -32,7 +32,7 @@ internal class HPL_CLISetting
     {
       // Only FileNotFoundException reaches the catch below; other read errors are shown inside
       // loadFromFile and an empty or partial list comes back.
-      lines = encoder.loadFromFile (new string (Module1.SETTING_FILE_PATH) );
+      lines = encoder.loadFromFile (Module1.SETTING_FILE_PATH);
     }
     catch (System.IO.FileNotFoundException e)
     {
@@ -68,23 +68,23 @@ internal class HPL_CLISetting
         continue;
       }
       // Keys are compared case-sensitively and with no trimming, so "key = value" does not match.
-      if (keyValue[0].Equals ( new string (Module1.ENEMY_SETTING_FILE_PATH) ) )
+      if (keyValue[0].Equals (Module1.ENEMY_SETTING_FILE_PATH) )
       {
         enemySettingFilePath = keyValue[1];
       }
-      else if (keyValue[0].Equals (new string (Module1.GAME_DIRECTORY_PATH)) )
+      else if (keyValue[0].Equals (Module1.GAME_DIRECTORY_PATH) )
       {
         gameDirectoryPath = keyValue[1];
       }
-      else if (keyValue[0].Equals (new string (Module1.MAP_FILE_LIST_FILE_PATH)) )
+      else if (keyValue[0].Equals (Module1.MAP_FILE_LIST_FILE_PATH) )
       {
         mapFileListFilePath = keyValue[1];
       }
-      else if (keyValue[0].Equals (new string (Module1.IMAGE_LIST_FILE_PATH)) )
+      else if (keyValue[0].Equals (Module1.IMAGE_LIST_FILE_PATH) )
       {
         imageListFilePath = keyValue[1];
       }
-      else if (keyValue[0].Equals (new string (Module1.IMAGE_LABEL_LIST_FILE_PATH)) )
+      else if (keyValue[0].Equals (Module1.IMAGE_LABEL_LIST_FILE_PATH) )
       {
         imageLabelListFilePath = keyValue[1];
       }
@@ -99,19 +99,18 @@ internal class HPL_CLISetting
   /// Overwrites the settings file in Shift-JIS with one line per key, in the same key=value form
   /// load reads.
   /// </summary>
-  public unsafe void save ()
+  public void save ()
   {
     System.IO.StreamWriter fout = null;
 
-    fout = null;
     try
     {
-      fout = new StreamWriter (new string (Module1.SETTING_FILE_PATH), false, System.Text.Encoding.GetEncoding("shift_jis"));
-      fout.WriteLine (new string (Module1.ENEMY_SETTING_FILE_PATH) + "=" + enemySettingFilePath);
-      fout.WriteLine (new string (Module1.GAME_DIRECTORY_PATH) + "=" + gameDirectoryPath);
-      fout.WriteLine (new string (Module1.MAP_FILE_LIST_FILE_PATH) + "=" + mapFileListFilePath);
-      fout.WriteLine (new string (Module1.IMAGE_LIST_FILE_PATH) + "=" + imageListFilePath);
-      fout.WriteLine (new string (Module1.IMAGE_LABEL_LIST_FILE_PATH) + "=" + imageLabelListFilePath);
+      fout = new StreamWriter (Module1.SETTING_FILE_PATH, false, System.Text.Encoding.GetEncoding("shift_jis"));
+      fout.WriteLine (Module1.ENEMY_SETTING_FILE_PATH + "=" + enemySettingFilePath);
+      fout.WriteLine (Module1.GAME_DIRECTORY_PATH + "=" + gameDirectoryPath);
+      fout.WriteLine (Module1.MAP_FILE_LIST_FILE_PATH + "=" + mapFileListFilePath);
+      fout.WriteLine (Module1.IMAGE_LIST_FILE_PATH + "=" + imageListFilePath);
+      fout.WriteLine (Module1.IMAGE_LABEL_LIST_FILE_PATH + "=" + imageLabelListFilePath);
     }
     catch (IOException e)
     {

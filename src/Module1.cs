@@ -8,12 +8,12 @@ internal class Module1
   /// <summary>
   /// Relative, so it resolves against the process working directory.
   /// </summary>
-  public static readonly char[] SETTING_FILE_PATH = "setting.txt".ToCharArray ();
-  public static readonly char[] ENEMY_SETTING_FILE_PATH = "ENEMY_SETTING_FILE_PATH".ToCharArray ();
-  public static readonly char[] GAME_DIRECTORY_PATH = "GAME_DIRECTORY_PATH".ToCharArray ();
-  public static readonly char[] MAP_FILE_LIST_FILE_PATH = "MAP_FILE_LIST_FILE_PATH".ToCharArray ();
-  public static readonly char[] IMAGE_LIST_FILE_PATH = "IMAGE_LIST_FILE_PATH".ToCharArray ();
-  public static readonly char[] IMAGE_LABEL_LIST_FILE_PATH = "IMAGE_LABEL_LIST_FILE_PATH".ToCharArray ();
+  public const string SETTING_FILE_PATH = "setting.txt";
+  public const string ENEMY_SETTING_FILE_PATH = "ENEMY_SETTING_FILE_PATH";
+  public const string GAME_DIRECTORY_PATH = "GAME_DIRECTORY_PATH";
+  public const string MAP_FILE_LIST_FILE_PATH = "MAP_FILE_LIST_FILE_PATH";
+  public const string IMAGE_LIST_FILE_PATH = "IMAGE_LIST_FILE_PATH";
+  public const string IMAGE_LABEL_LIST_FILE_PATH = "IMAGE_LABEL_LIST_FILE_PATH";
 
   /// <summary>
   /// Loads the data into StaticData.staticData and shows the chip palette; closing the palette
