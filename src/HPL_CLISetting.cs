@@ -32,7 +32,7 @@ internal class HPL_CLISetting
     {
       // Only FileNotFoundException reaches the catch below; other read errors are shown inside
       // loadFromFile and an empty or partial list comes back.
-      lines = encoder.loadFromFile (Module1.SETTING_FILE_PATH);
+      lines = encoder.loadFromFile (Program.SETTING_FILE_PATH);
     }
     catch (System.IO.FileNotFoundException e)
     {
@@ -68,23 +68,23 @@ internal class HPL_CLISetting
         continue;
       }
       // Keys are compared case-sensitively and with no trimming, so "key = value" does not match.
-      if (keyValue[0].Equals (Module1.ENEMY_SETTING_FILE_PATH) )
+      if (keyValue[0].Equals (Program.ENEMY_SETTING_FILE_PATH) )
       {
         enemySettingFilePath = keyValue[1];
       }
-      else if (keyValue[0].Equals (Module1.GAME_DIRECTORY_PATH) )
+      else if (keyValue[0].Equals (Program.GAME_DIRECTORY_PATH) )
       {
         gameDirectoryPath = keyValue[1];
       }
-      else if (keyValue[0].Equals (Module1.MAP_FILE_LIST_FILE_PATH) )
+      else if (keyValue[0].Equals (Program.MAP_FILE_LIST_FILE_PATH) )
       {
         mapFileListFilePath = keyValue[1];
       }
-      else if (keyValue[0].Equals (Module1.IMAGE_LIST_FILE_PATH) )
+      else if (keyValue[0].Equals (Program.IMAGE_LIST_FILE_PATH) )
       {
         imageListFilePath = keyValue[1];
       }
-      else if (keyValue[0].Equals (Module1.IMAGE_LABEL_LIST_FILE_PATH) )
+      else if (keyValue[0].Equals (Program.IMAGE_LABEL_LIST_FILE_PATH) )
       {
         imageLabelListFilePath = keyValue[1];
       }
@@ -105,12 +105,12 @@ internal class HPL_CLISetting
 
     try
     {
-      fout = new StreamWriter (Module1.SETTING_FILE_PATH, false, System.Text.Encoding.GetEncoding("shift_jis"));
-      fout.WriteLine (Module1.ENEMY_SETTING_FILE_PATH + "=" + enemySettingFilePath);
-      fout.WriteLine (Module1.GAME_DIRECTORY_PATH + "=" + gameDirectoryPath);
-      fout.WriteLine (Module1.MAP_FILE_LIST_FILE_PATH + "=" + mapFileListFilePath);
-      fout.WriteLine (Module1.IMAGE_LIST_FILE_PATH + "=" + imageListFilePath);
-      fout.WriteLine (Module1.IMAGE_LABEL_LIST_FILE_PATH + "=" + imageLabelListFilePath);
+      fout = new StreamWriter (Program.SETTING_FILE_PATH, false, System.Text.Encoding.GetEncoding("shift_jis"));
+      fout.WriteLine (Program.ENEMY_SETTING_FILE_PATH + "=" + enemySettingFilePath);
+      fout.WriteLine (Program.GAME_DIRECTORY_PATH + "=" + gameDirectoryPath);
+      fout.WriteLine (Program.MAP_FILE_LIST_FILE_PATH + "=" + mapFileListFilePath);
+      fout.WriteLine (Program.IMAGE_LIST_FILE_PATH + "=" + imageListFilePath);
+      fout.WriteLine (Program.IMAGE_LABEL_LIST_FILE_PATH + "=" + imageLabelListFilePath);
     }
     catch (IOException e)
     {

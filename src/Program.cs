@@ -3,7 +3,7 @@ using System;
 /// <summary>
 /// The settings file's path and key names, and the program's start.
 /// </summary>
-internal class Module1
+internal class Program
 {
   /// <summary>
   /// Relative, so it resolves against the process working directory.
