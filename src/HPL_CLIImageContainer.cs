@@ -17,7 +17,7 @@ internal partial class HPL_CLIImageContainer
   public HPL_CLRSequence getSequence (int spriteIndex  , int sequenceIndex)
   {
     HPL_CLRSequence seq;
-    seq = (HPL_CLRSequence) getSprite (spriteIndex).getSequence (sequenceIndex);
+    seq = getSprite (spriteIndex).getSequence (sequenceIndex);
     
     return seq;
   }

@@ -25,21 +25,13 @@ internal class HPL_CLRImageInformation
 {
   public int frames;
   public int imageIndex;
-  /// <summary>
-  /// Stored boxed, so callers must unbox to Rectangle to read it; writing to a copied field does
-  /// not change the one stored here.
-  /// </summary>
-  public System.ValueType srcRect;
+  public System.Drawing.Rectangle srcRect;
 
   public HPL_CLRImageInformation ()
   {
     frames = 0;
     imageIndex = 0;
-    System.ValueType valType;
-    System.Drawing.Rectangle rect;
-    rect = new System.Drawing.Rectangle ();
-    valType = (System.ValueType) rect;
-    srcRect = valType;
+    srcRect = new System.Drawing.Rectangle ();
   }
 
   /// <summary>

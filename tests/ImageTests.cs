@@ -28,11 +28,11 @@ public class ImageTests : Fixture
     frame = data.imageContainer.getSequence (0, 0).getFrame (1);
     Assert.Equal (3, frame.frames);
     Assert.Equal (1, frame.imageIndex);
-    Assert.Equal (new Rectangle (1, 0, 1, 2), (Rectangle) frame.srcRect);
+    Assert.Equal (new Rectangle (1, 0, 1, 2), frame.srcRect);
     frame = data.imageContainer.getSequence (1, 1).getFrame (0);
     Assert.Equal (2, frame.frames);
     Assert.Equal (3, frame.imageIndex);
-    Assert.Equal (new Rectangle (1, 1, 1, 1), (Rectangle) frame.srcRect);
+    Assert.Equal (new Rectangle (1, 1, 1, 1), frame.srcRect);
     Assert.Same (data.imageManager.getImage (3), data.getImage (1, 1, 0));
     Assert.Equal (0, ((Bitmap) data.getImage (0, 0, 0)).GetPixel (0, 0).A);
     Assert.Equal (Color.Blue.ToArgb (), ((Bitmap) data.getImage (0, 0, 0)).GetPixel (1, 0).ToArgb ());

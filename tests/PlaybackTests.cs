@@ -84,7 +84,7 @@ public class PlaybackTests
     Assert.Equal (1, copy.getSequence (0).frameIndex);
     Assert.Equal (1, copy.getSequence (0).getFrame ().imageIndex);
     Assert.Equal (2, copy.getSequence (0).getFrame ().frames);
-    Assert.Equal (new Rectangle (1, 2, 3, 4), (Rectangle) copy.getSequence (0).getFrame ().srcRect);
+    Assert.Equal (new Rectangle (1, 2, 3, 4), copy.getSequence (0).getFrame ().srcRect);
     Assert.NotSame (master.getSequence (0).getFrame (1), copy.getSequence (0).getFrame (1));
     Assert.Equal (0, master.getSequence (0).frameIndex);
     Assert.Equal (0, master.getSequence (0).stepCounter);
