@@ -1,10 +1,8 @@
-// C# Classes
 using System;
 using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using System.Drawing.Printing;
 
    namespace TREditor
     {
@@ -35,19 +33,19 @@ using System.Drawing.Printing;
        //
        // Required for Windows Form Designer support
        //
-       bool isClan;
-       isClan = false;
+       bool isCreated;
+       isCreated = false;
        
        try
        {
         InitializeComponent();
         selectedIndex = 0;
         update ();
-        isClan = true;
+        isCreated = true;
        }
        finally
        {
-         if (isClan == false)
+         if (isCreated == false)
          {
            base.Dispose(true);
          }
@@ -58,12 +56,7 @@ using System.Drawing.Printing;
       {
         if (this.components != null)
         {
-          IDisposable dispfobj;
-          dispfobj = this.components;
-          if (dispfobj != null)
-          {
-            dispfobj.Dispose ();
-          }  
+          this.components.Dispose ();
         }
       }
       #region Windows Form Designer generated code
